@@ -1,0 +1,50 @@
+using System.Windows.Forms;
+using System.IO.Ports;
+
+
+namespace DVIF10_Config
+{
+	public enum RX_THREAD_STATE
+	{
+		RX_RECEIVE_DATA,
+		RX_WAIT_MODE,
+		RX_STOP
+	}
+
+	public enum RS232_RX_OPSTATE_TYPE
+	{
+		RS232_RX_SCAN_FRAME_BYTE0,
+		RS232_RX_SCAN_FRAME_BYTE1,
+		RS232_RX_NEED_PACKET,
+		RS232_RX_IN_BYPASS
+	}
+	
+	public enum CONNECTION_STATES
+	{
+		NOT_CONNECTED,
+		CONNECTED,
+		RECEIVING_DATA,
+		SENDING_DATA
+	}
+	
+	public enum PAGER_BEEP_TYPE
+	{
+		PAGE_BEEP_NONE,
+		PAGE_BEEP_A,
+		PAGE_BEEP_B,
+		PAGE_BEEP_C,
+		PAGE_BEEP_D
+	}
+	
+	public enum TRANSMITTER_BAUD
+	{
+		BAUD_1200,
+		BAUD_512
+	}
+	
+	public enum TRANSMITTER_DATA_TYPE
+	{
+		ALPHA_NUMERIC,
+		NUMERIC
+	}
+}
