@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -42,7 +43,7 @@ namespace DVIF10_Config.Tests
 			uiThread.Start();
 		}
 
-		// Runs a test's body on the UI thread.
+		// Runs a test's body on the UI thread, then closes the windows it left open.
 		public static void Run(Action body)
 		{
 			Exception failure = null;
@@ -57,6 +58,10 @@ namespace DVIF10_Config.Tests
 				catch (Exception e)
 				{
 					failure = e;
+				}
+				foreach (MainForm form in Application.OpenForms.OfType<MainForm>().ToList())
+				{
+					Close(form);
 				}
 				done.Set();
 			});

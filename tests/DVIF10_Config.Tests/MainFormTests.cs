@@ -45,7 +45,6 @@ namespace DVIF10_Config.Tests
 				Assert.Equal(Driver.UnitPort, ports.SelectedItem);
 				Assert.True(Get<SerialPort>(form, "ourPort").IsOpen);
 				Assert.Equal("Unit not Connected!", Get<ToolStripStatusLabel>(form, "MaintoolStripStatusLabel").Text);
-				Driver.Close(form);
 			});
 		}
 
@@ -78,7 +77,6 @@ namespace DVIF10_Config.Tests
 				Assert.Equal(1, Get<ComboBox>(form, "DEV_PROTOCOL_comboBox").SelectedIndex);
 				Click(form, "DEV_PREV_button");
 				Assert.Equal("Slave 3", Get<GroupBox>(form, "Device_groupBox").Text);
-				Driver.Close(form);
 			});
 		}
 
@@ -117,7 +115,6 @@ namespace DVIF10_Config.Tests
 				Click(form, "masterToolStripMenuItem");
 				Assert.Equal("Input 3 Configuration", input.Text);
 				Assert.Equal("Door 3 closed", reset.Text);
-				Driver.Close(form);
 			});
 		}
 
@@ -148,7 +145,6 @@ namespace DVIF10_Config.Tests
 				Assert.False(valid);
 				Assert.True(validate("1234"));
 				Assert.Equal("1234", id.Text);
-				Driver.Close(form);
 			});
 		}
 
@@ -201,7 +197,6 @@ namespace DVIF10_Config.Tests
 				Get<SaveFileDialog>(form, "saveFileDialog1").FileName = savedAgain;
 				Driver.Answer(() => Click(form, "saveToolStripMenuItem"), "Save");
 				Assert.Equal(file, File.ReadAllBytes(savedAgain));
-				Driver.Close(form);
 			});
 		}
 
@@ -217,7 +212,6 @@ namespace DVIF10_Config.Tests
 				Assert.Contains("DVIF10 Config", seen[0]);
 				Assert.Contains("Version " + typeof(MainForm).Assembly.GetName().Version, seen[0]);
 				Assert.Equal(new Form[] { form }, Application.OpenForms.Cast<Form>());
-				Driver.Close(form);
 			});
 		}
 
