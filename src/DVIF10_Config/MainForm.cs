@@ -36,12 +36,6 @@ namespace DVIF10_Config
 			NUMERIC = 1,
 		};
 
-		enum TRANSMITTER_BAUD
-		{
-			BAUD_512 = 0,
-			BAUD_1200 = 1,
-		};
-
 		const byte	DATABASE_REV_MAJOR		= 1;
 		const byte	DATABASE_REV_MINOR		= 1;
 
