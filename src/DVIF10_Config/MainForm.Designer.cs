@@ -119,6 +119,7 @@ namespace DVIF10_Config
 			this.CONNECT_button.TabIndex = 2;
 			this.CONNECT_button.Text = "Connect";
 			this.CONNECT_button.UseVisualStyleBackColor = true;
+			this.CONNECT_button.Click += new System.EventHandler(this.connectToolStripMenuItem_Click);
 			// 
 			// label1
 			// 
