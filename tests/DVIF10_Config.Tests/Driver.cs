@@ -103,6 +103,21 @@ namespace DVIF10_Config.Tests
 			return (T)form.GetType().GetField(name, ANY).GetValue(form);
 		}
 
+		// Clicks a button or a menu item of the window.
+		public static void Click(MainForm form, String name)
+		{
+			Object item = Get<Object>(form, name);
+
+			if (item is Button)
+			{
+				((Button)item).PerformClick();
+			}
+			else
+			{
+				((ToolStripMenuItem)item).PerformClick();
+			}
+		}
+
 		public static void SetField(Object form, String name, Object value)
 		{
 			form.GetType().GetField(name, ANY).SetValue(form, value);

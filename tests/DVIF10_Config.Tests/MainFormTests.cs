@@ -8,41 +8,23 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using DVIF10_Config;
+using static DVIF10_Config.Tests.Driver;
 
 namespace DVIF10_Config.Tests
 {
 	// The jobs that need no unit: start, devices, inputs, save and open, about, exit.
 	public class MainFormTests
 	{
-		static T Get<T>(MainForm form, String name)
-		{
-			return Driver.Get<T>(form, name);
-		}
-
-		static void Click(MainForm form, String name)
-		{
-			Object item = Get<Object>(form, name);
-
-			if (item is Button)
-			{
-				((Button)item).PerformClick();
-			}
-			else
-			{
-				((ToolStripMenuItem)item).PerformClick();
-			}
-		}
-
 		[Fact]
 		public void Start_ListsPortsAndReopensTheStoredPort()
 		{
-			Driver.Run(() =>
+			Run(() =>
 			{
-				MainForm form = Driver.Open(Driver.UnitPort);
+				MainForm form = Open(UnitPort);
 				ComboBox ports = Get<ComboBox>(form, "CS_PORTNAMEcomboBox");
 
 				Assert.Equal(SerialPort.GetPortNames(), ports.Items.Cast<String>());
-				Assert.Equal(Driver.UnitPort, ports.SelectedItem);
+				Assert.Equal(UnitPort, ports.SelectedItem);
 				Assert.True(Get<SerialPort>(form, "ourPort").IsOpen);
 				Assert.Equal("Unit not Connected!", Get<ToolStripStatusLabel>(form, "MaintoolStripStatusLabel").Text);
 			});
@@ -51,9 +33,9 @@ namespace DVIF10_Config.Tests
 		[Fact]
 		public void Devices_OnlyTheMasterEditsTheUnitWideSettings()
 		{
-			Driver.Run(() =>
+			Run(() =>
 			{
-				MainForm form = Driver.Open("");
+				MainForm form = Open("");
 				String[] unitWide = { "DEV_T_BAUD_comboBox", "DEV_PROTOCOL_comboBox", "DEV_NUM_SLAVES_comboBox", "DEV_485_BR_comboBox" };
 
 				Get<CheckBox>(form, "INP_Enabled_checkBox").Checked = true;
@@ -83,9 +65,9 @@ namespace DVIF10_Config.Tests
 		[Fact]
 		public void Inputs_AreKeptPerDeviceAndEnabledTurnsTheirFieldsOn()
 		{
-			Driver.Run(() =>
+			Run(() =>
 			{
-				MainForm form = Driver.Open("");
+				MainForm form = Open("");
 				GroupBox input = Get<GroupBox>(form, "Input_groupBox");
 				TextBox reset = Get<TextBox>(form, "INP_CAM_textBox");
 
@@ -121,27 +103,27 @@ namespace DVIF10_Config.Tests
 		[Fact]
 		public void InputIds_AreNumericAtMostFourDigitsInComp2AndPaddedToSevenInScope()
 		{
-			Driver.Run(() =>
+			Run(() =>
 			{
-				MainForm form = Driver.Open("");
+				MainForm form = Open("");
 				TextBox id = Get<TextBox>(form, "INP_ID_textBox");
 				Func<String, bool> validate = text =>
 				{
 					CancelEventArgs e = new CancelEventArgs();
 					id.Text = text;
-					Driver.Call(form, "INP_ID_textBox_Validating", id, e);
+					Call(form, "INP_ID_textBox_Validating", id, e);
 					return !e.Cancel;
 				};
 				bool valid = true;
 
-				Assert.Equal(new[] { "All IDs must be numeric." }, Driver.Answer(() => valid = validate("12a4"), "OK"));
+				Assert.Equal(new[] { "All IDs must be numeric." }, Answer(() => valid = validate("12a4"), "OK"));
 				Assert.False(valid);
-				Assert.Empty(Driver.Answer(() => valid = validate("123"), "OK"));
+				Assert.Empty(Answer(() => valid = validate("123"), "OK"));
 				Assert.True(valid);
 				Assert.Equal("0000123", id.Text);
 
 				Get<ComboBox>(form, "DEV_PROTOCOL_comboBox").SelectedIndex = 1;		// Comp2
-				Assert.Equal(new[] { "Comp2 protocol IDs must be 4 digits or less." }, Driver.Answer(() => valid = validate("12345"), "OK"));
+				Assert.Equal(new[] { "Comp2 protocol IDs must be 4 digits or less." }, Answer(() => valid = validate("12345"), "OK"));
 				Assert.False(valid);
 				Assert.True(validate("1234"));
 				Assert.Equal("1234", id.Text);
@@ -156,9 +138,9 @@ namespace DVIF10_Config.Tests
 			File.Delete(saved);
 			File.Delete(savedAgain);
 
-			Driver.Run(() =>
+			Run(() =>
 			{
-				MainForm form = Driver.Open("");
+				MainForm form = Open("");
 				Get<ComboBox>(form, "DEV_PROTOCOL_comboBox").SelectedIndex = 1;
 				Get<ComboBox>(form, "DEV_T_BAUD_comboBox").SelectedIndex = 1;
 				Click(form, "slave2ToolStripMenuItem");
@@ -170,24 +152,24 @@ namespace DVIF10_Config.Tests
 				Get<TextBox>(form, "INP_ID_textBox").Text = "0004321";
 
 				Get<SaveFileDialog>(form, "saveFileDialog1").FileName = saved;
-				Assert.Single(Driver.Answer(() => Click(form, "saveToolStripMenuItem"), "Save"));
-				String edited = Driver.Describe(Driver.Devices(form));
+				Assert.Single(Answer(() => Click(form, "saveToolStripMenuItem"), "Save"));
+				String edited = Describe(Devices(form));
 				Assert.Contains("openMsg=Gate 5 open pageId=0004321", edited);
-				Driver.Close(form);
+				Close(form);
 
 				// Nothing was read from a unit or a file: the file holds database revision 0.0.
-				form = Driver.Open("");
+				form = Open("");
 				Get<OpenFileDialog>(form, "openFileDialog1").FileName = saved;
-				List<String> seen = Driver.Answer(() => Click(form, "openToolStripMenuItem"), "Open", "OK");
+				List<String> seen = Answer(() => Click(form, "openToolStripMenuItem"), "Open", "OK");
 				Assert.Equal("Config files database version (0.0) does not match the executable.", seen.Last());
-				Assert.NotEqual(edited, Driver.Describe(Driver.Devices(form)));
+				Assert.NotEqual(edited, Describe(Devices(form)));
 
 				byte[] file = File.ReadAllBytes(saved);
 				file[0] = 1;
 				file[1] = 1;
 				File.WriteAllBytes(saved, file);
-				Assert.Single(Driver.Answer(() => Click(form, "openToolStripMenuItem"), "Open"));
-				Assert.Equal(edited, Driver.Describe(Driver.Devices(form)));
+				Assert.Single(Answer(() => Click(form, "openToolStripMenuItem"), "Open"));
+				Assert.Equal(edited, Describe(Devices(form)));
 				Assert.EndsWith(" - (Database Rev 1.1)", form.Text);
 				Assert.Equal("Slave 2", Get<GroupBox>(form, "Device_groupBox").Text);
 				Assert.Equal("Input 5 Configuration", Get<GroupBox>(form, "Input_groupBox").Text);
@@ -195,7 +177,7 @@ namespace DVIF10_Config.Tests
 
 				// Saved again, the file carries the revision that was opened.
 				Get<SaveFileDialog>(form, "saveFileDialog1").FileName = savedAgain;
-				Driver.Answer(() => Click(form, "saveToolStripMenuItem"), "Save");
+				Answer(() => Click(form, "saveToolStripMenuItem"), "Save");
 				Assert.Equal(file, File.ReadAllBytes(savedAgain));
 			});
 		}
@@ -203,11 +185,11 @@ namespace DVIF10_Config.Tests
 		[Fact]
 		public void About_ShowsNameAndVersionAndClosesOnOk()
 		{
-			Driver.Run(() =>
+			Run(() =>
 			{
-				MainForm form = Driver.Open("");
+				MainForm form = Open("");
 
-				List<String> seen = Driver.Answer(() => Click(form, "aboutDVIF10ConfigToolStripMenuItem"), "OK");
+				List<String> seen = Answer(() => Click(form, "aboutDVIF10ConfigToolStripMenuItem"), "OK");
 				Assert.Single(seen);
 				Assert.Contains("DVIF10 Config", seen[0]);
 				Assert.Contains("Version " + typeof(MainForm).Assembly.GetName().Version, seen[0]);
@@ -218,9 +200,9 @@ namespace DVIF10_Config.Tests
 		[Fact]
 		public void Exit_StopsTheReceiveThreadClosesThePortAndEndsTheRun()
 		{
-			Driver.Run(() =>
+			Run(() =>
 			{
-				MainForm form = Driver.Open(Driver.UnitPort);
+				MainForm form = Open(UnitPort);
 				Thread rxThread = Get<Thread>(form, "rxThread");
 				SerialPort port = Get<SerialPort>(form, "ourPort");
 				Assert.True(rxThread.IsAlive && port.IsOpen);
@@ -231,7 +213,7 @@ namespace DVIF10_Config.Tests
 				Assert.False(rxThread.IsAlive);
 				Assert.False(port.IsOpen);
 				Assert.True(form.IsDisposed);
-				Driver.ReceiveAgain(form);
+				ReceiveAgain(form);
 			});
 		}
 	}

@@ -8,6 +8,7 @@ using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 using DVIF10_Config;
+using static DVIF10_Config.Tests.Driver;
 
 namespace DVIF10_Config.Tests
 {
@@ -26,37 +27,18 @@ namespace DVIF10_Config.Tests
 	{
 		const String CONFIRM_SEND = "Continue with overwriting this units configuration. Do You wish to continue?";
 
-		static T Get<T>(MainForm form, String name)
-		{
-			return Driver.Get<T>(form, name);
-		}
-
 		static String Status(MainForm form)
 		{
 			return Get<ToolStripStatusLabel>(form, "MaintoolStripStatusLabel").Text;
 		}
 
-		static void Click(MainForm form, String name)
-		{
-			Object item = Get<Object>(form, name);
-
-			if (item is Button)
-			{
-				((Button)item).PerformClick();
-			}
-			else
-			{
-				((ToolStripMenuItem)item).PerformClick();
-			}
-		}
-
 		// A new window that the user points at the unit's port; the poll finds the unit.
 		static MainForm Connect()
 		{
-			MainForm form = Driver.Open("");
+			MainForm form = Open("");
 
-			Get<ComboBox>(form, "CS_PORTNAMEcomboBox").SelectedItem = Driver.UnitPort;
-			Assert.True(Driver.WaitFor(() => Status(form).StartsWith("Unit Connected."), 5000));
+			Get<ComboBox>(form, "CS_PORTNAMEcomboBox").SelectedItem = UnitPort;
+			Assert.True(WaitFor(() => Status(form).StartsWith("Unit Connected."), 5000));
 			return form;
 		}
 
@@ -78,7 +60,7 @@ namespace DVIF10_Config.Tests
 
 		static void Send(MainForm form)
 		{
-			Assert.Equal(new[] { CONFIRM_SEND }, Driver.Answer(() => Click(form, "CFG_SEND_button"), "Yes"));
+			Assert.Equal(new[] { CONFIRM_SEND }, Answer(() => Click(form, "CFG_SEND_button"), "Yes"));
 			Assert.Equal("Programming Completed.", Status(form));
 		}
 
@@ -87,8 +69,8 @@ namespace DVIF10_Config.Tests
 		{
 			MainForm form = Connect();
 
-			Assert.True(Driver.WaitFor(() => Get<Button>(form, "CFG_RECEIVE_button").Enabled, 4000));
-			Assert.Empty(Driver.Answer(() => Click(form, "CFG_RECEIVE_button")));
+			Assert.True(WaitFor(() => Get<Button>(form, "CFG_RECEIVE_button").Enabled, 4000));
+			Assert.Empty(Answer(() => Click(form, "CFG_RECEIVE_button")));
 			Assert.Equal("Read of Device Configuration Completed.", Status(form));
 			Assert.EndsWith(" - (Database Rev 1.1)", form.Text);
 			return form;
@@ -97,57 +79,57 @@ namespace DVIF10_Config.Tests
 		[Fact]
 		public void Job2_Connect_OpensTheChosenPortPollsTheUnitAndSeesItGo()
 		{
-			Driver.Run(() =>
+			Run(() =>
 			{
-				MainForm form = Driver.Open("");
+				MainForm form = Open("");
 				SerialPort port = Get<SerialPort>(form, "ourPort");
 
-				Get<ComboBox>(form, "CS_PORTNAMEcomboBox").SelectedItem = Driver.UnitPort;
+				Get<ComboBox>(form, "CS_PORTNAMEcomboBox").SelectedItem = UnitPort;
 				Assert.True(port.IsOpen);
-				Assert.Equal(new Object[] { Driver.UnitPort, 38400, 8, Parity.None, StopBits.One }, new Object[] { port.PortName, port.BaudRate, port.DataBits, port.Parity, port.StopBits });
-				Assert.Equal(Driver.UnitPort, Registry.CurrentUser.OpenSubKey(@"Software\pelviVel\DVIF10\Settings").GetValue("Port Name"));
+				Assert.Equal(new Object[] { UnitPort, 38400, 8, Parity.None, StopBits.One }, new Object[] { port.PortName, port.BaudRate, port.DataBits, port.Parity, port.StopBits });
+				Assert.Equal(UnitPort, Registry.CurrentUser.OpenSubKey(@"Software\pelviVel\DVIF10\Settings").GetValue("Port Name"));
 
 				// The Connect button opens the chosen port, as Device > Connect does.
-				Driver.Call(form, "ClosePort", false);
+				Call(form, "ClosePort", false);
 				Assert.False(port.IsOpen);
 				Click(form, "CONNECT_button");
 				Assert.True(port.IsOpen);
 
-				Assert.True(Driver.WaitFor(() => Status(form) == "Unit Connected. Unit is not Programmed.", 4000));
+				Assert.True(WaitFor(() => Status(form) == "Unit Connected. Unit is not Programmed.", 4000));
 				Assert.Equal("DVIF10 (Firmware Rev 1.0.3)", form.Text);
 				Assert.True(Get<Button>(form, "CFG_SEND_button").Enabled);
 				Assert.False(Get<Button>(form, "CFG_RECEIVE_button").Enabled);
 
-				Driver.SignalUnit("STOP");
+				SignalUnit("STOP");
 				try
 				{
-					Assert.True(Driver.WaitFor(() => Status(form) == "Unit not Connected.", 4000));
+					Assert.True(WaitFor(() => Status(form) == "Unit not Connected.", 4000));
 					Assert.False(Get<Button>(form, "CFG_SEND_button").Enabled);
 					Assert.False(Get<ToolStripMenuItem>(form, "sendToolStripMenuItem").Enabled);
 					Assert.Equal("DVIF10 Config", form.Text);
 				}
 				finally
 				{
-					Driver.SignalUnit("CONT");
+					SignalUnit("CONT");
 				}
-				Driver.Drain(form);
+				Drain(form);
 			});
 		}
 
 		[Fact]
 		public void Job5_Send_ProgramsTheUnit_BaudRate1200AsFAnd512AsN()
 		{
-			Driver.Run(() =>
+			Run(() =>
 			{
 				MainForm form = Connect();
 
 				SetInput(form, "input1ToolStripMenuItem", "0000123", "Reset 1", "Active 1", 0, 0, 0, 0, 0, 0);
 				SetInput(form, "input2ToolStripMenuItem", "0000456", "Reset 2", "Active 2", 0, 2, 1, 0, 0, 1);
 				Send(form);
-				Assert.Equal("AF0000123", Driver.Call(form, "BuildMsgHeader", 0));
-				Assert.Equal("NN0000456B", Driver.Call(form, "BuildMsgHeader", 1));
+				Assert.Equal("AF0000123", Call(form, "BuildMsgHeader", 0));
+				Assert.Equal("NN0000456B", Call(form, "BuildMsgHeader", 1));
 				Assert.Equal(100, Get<ToolStripProgressBar>(form, "MaintoolStripProgressBar").Value);
-				Assert.True(Driver.WaitFor(() => Status(form) == "Unit Connected.", 4000));
+				Assert.True(WaitFor(() => Status(form) == "Unit Connected.", 4000));
 				Assert.True(Get<Button>(form, "CFG_RECEIVE_button").Enabled);
 			});
 		}
@@ -155,30 +137,30 @@ namespace DVIF10_Config.Tests
 		[Fact]
 		public void Job5_SendToAUnitThatDoesNotAnswer_FailsAndStops()
 		{
-			Driver.Run(() =>
+			Run(() =>
 			{
 				MainForm form = Connect();
 				List<String> seen;
 
-				Driver.SignalUnit("STOP");
+				SignalUnit("STOP");
 				try
 				{
-					seen = Driver.Answer(() => Click(form, "sendToolStripMenuItem"), "Yes", "OK", "OK");
+					seen = Answer(() => Click(form, "sendToolStripMenuItem"), "Yes", "OK", "OK");
 				}
 				finally
 				{
-					Driver.SignalUnit("CONT");
+					SignalUnit("CONT");
 				}
 				Assert.Equal(new[] { CONFIRM_SEND, "Programing has failed. No response from Unit while sending closed message!" }, seen);
 				Assert.Equal("Sending Configuration to Unit.", Status(form));
-				Driver.Drain(form);
+				Drain(form);
 			});
 		}
 
 		[Fact]
 		public void Job6_Receive_ReadsBackWhatWasSent_InScopeAndInComp2()
 		{
-			Driver.Run(() =>
+			Run(() =>
 			{
 				// Scope, on slave 2: the unit's address picks the device that is read.
 				MainForm form = Connect();
@@ -189,16 +171,16 @@ namespace DVIF10_Config.Tests
 				SetInput(form, "input10ToolStripMenuItem", "0000042", "", "Active ~ 10", 3, 0, 0, 1, 0, 1);
 				Click(form, "input1ToolStripMenuItem");
 				Send(form);
-				String sent = Driver.Describe(Driver.Devices(form)[2]);
-				Driver.Close(form);
+				String sent = Describe(Devices(form)[2]);
+				Close(form);
 
 				form = Receive();
-				Assert.Equal(sent, Driver.Describe(Driver.Devices(form)[2]));
+				Assert.Equal(sent, Describe(Devices(form)[2]));
 				Assert.Equal("Slave 2", Get<GroupBox>(form, "Device_groupBox").Text);
 				Assert.Equal("Reset 1", Get<TextBox>(form, "INP_CAM_textBox").Text);
 
 				// Read from a unit, changing device asks first.
-				Assert.Single(Driver.Answer(() => Click(form, "DEV_NEXT_button"), "No"), s => s.StartsWith("Warning: You will be changing devices"));
+				Assert.Single(Answer(() => Click(form, "DEV_NEXT_button"), "No"), s => s.StartsWith("Warning: You will be changing devices"));
 				Assert.Equal("Slave 2", Get<GroupBox>(form, "Device_groupBox").Text);
 
 				// Comp2, on the master.
@@ -211,11 +193,11 @@ namespace DVIF10_Config.Tests
 				SetInput(form, "input7ToolStripMenuItem", "42", "Reset G", "", 0, 4, 0, 0, 0, 0);
 				Click(form, "input1ToolStripMenuItem");
 				Send(form);
-				sent = Driver.Describe(Driver.Devices(form)[0]);
-				Driver.Close(form);
+				sent = Describe(Devices(form)[0]);
+				Close(form);
 
 				form = Receive();
-				Assert.Equal(sent, Driver.Describe(Driver.Devices(form)[0]));
+				Assert.Equal(sent, Describe(Devices(form)[0]));
 				Assert.Equal("Master Device", Get<GroupBox>(form, "Device_groupBox").Text);
 			});
 		}
