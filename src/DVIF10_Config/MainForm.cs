@@ -448,7 +448,7 @@ namespace DVIF10_Config
 			bool retValue = false;
 			int l = 0;
 			int real_len = 0;
-			byte[] myData = new byte[len+5];
+			byte[] myData = new byte[(len * 2) + 4];
 
 			// Byte stuff the start.
 			myData[real_len++] = RS232_FRAME_BYTE0;

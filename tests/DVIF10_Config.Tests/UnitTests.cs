@@ -168,7 +168,7 @@ namespace DVIF10_Config.Tests
 				Click(form, "slave2ToolStripMenuItem");
 				SetInput(form, "input1ToolStripMenuItem", "0000123", "Reset 1", "Active 1", 1, 2, 0, 3, 10, 0);
 				SetInput(form, "input2ToolStripMenuItem", "7654321", "Reset 2", "Active 2", 2, 4, 1, 5, 58, 1);
-				SetInput(form, "input10ToolStripMenuItem", "0000042", "", "Active ~ 10", 3, 0, 0, 1, 0, 1);
+				SetInput(form, "input10ToolStripMenuItem", "0000042", "", "Active ~~ 10 ~", 3, 0, 0, 1, 0, 1);
 				Click(form, "input1ToolStripMenuItem");
 				Send(form);
 				String sent = Describe(Devices(form)[2]);
