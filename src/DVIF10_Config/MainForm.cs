@@ -1666,8 +1666,8 @@ namespace DVIF10_Config
 				BinaryWriter bw = new BinaryWriter(wrCfg);
 				
 				// Write Out DB Version
-				bw.Write(curDBMajRev);
-				bw.Write(curDBMinRev);
+				bw.Write(DATABASE_REV_MAJOR);
+				bw.Write(DATABASE_REV_MINOR);
 
 				// Current Device and Input
 				if (readInDevice == 0xFF)

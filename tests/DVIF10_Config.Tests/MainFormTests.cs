@@ -135,11 +135,13 @@ namespace DVIF10_Config.Tests
 		{
 			String saved = Path.GetTempFileName();
 			String savedAgain = Path.GetTempFileName();
+			String other = Path.GetTempFileName();
 			File.Delete(saved);
 			File.Delete(savedAgain);
 
 			Run(() =>
 			{
+				// Edited in a new window: nothing was received or opened.
 				MainForm form = Open("");
 				Get<ComboBox>(form, "DEV_PROTOCOL_comboBox").SelectedIndex = 1;
 				Get<ComboBox>(form, "DEV_T_BAUD_comboBox").SelectedIndex = 1;
@@ -157,17 +159,19 @@ namespace DVIF10_Config.Tests
 				Assert.Contains("openMsg=Gate 5 open pageId=0004321", edited);
 				Close(form);
 
-				// Nothing was read from a unit or a file: the file holds database revision 0.0.
-				form = Open("");
-				Get<OpenFileDialog>(form, "openFileDialog1").FileName = saved;
-				List<String> seen = Answer(() => Click(form, "openToolStripMenuItem"), "Open", "OK");
-				Assert.Equal("Config files database version (0.0) does not match the executable.", seen.Last());
-				Assert.NotEqual(edited, Describe(Devices(form)));
-
+				// A file of another database revision is refused and loads nothing.
 				byte[] file = File.ReadAllBytes(saved);
-				file[0] = 1;
-				file[1] = 1;
-				File.WriteAllBytes(saved, file);
+				File.WriteAllBytes(other, new byte[] { 2, 0 }.Concat(file.Skip(2)).ToArray());
+				form = Open("");
+				String before = Describe(Devices(form));
+				String title = form.Text;
+				Get<OpenFileDialog>(form, "openFileDialog1").FileName = other;
+				List<String> seen = Answer(() => Click(form, "openToolStripMenuItem"), "Open", "OK");
+				Assert.Equal("Config files database version (2.0) does not match the executable.", seen.Last());
+				Assert.Equal(before, Describe(Devices(form)));
+				Assert.Equal(title, form.Text);
+
+				Get<OpenFileDialog>(form, "openFileDialog1").FileName = saved;
 				Assert.Single(Answer(() => Click(form, "openToolStripMenuItem"), "Open"));
 				Assert.Equal(edited, Describe(Devices(form)));
 				Assert.EndsWith(" - (Database Rev 1.1)", form.Text);
@@ -175,7 +179,7 @@ namespace DVIF10_Config.Tests
 				Assert.Equal("Input 5 Configuration", Get<GroupBox>(form, "Input_groupBox").Text);
 				Assert.Equal("Gate 5 open", Get<TextBox>(form, "INP_OAM_textBox").Text);
 
-				// Saved again, the file carries the revision that was opened.
+				// Saved again, the file is the same.
 				Get<SaveFileDialog>(form, "saveFileDialog1").FileName = savedAgain;
 				Answer(() => Click(form, "saveToolStripMenuItem"), "Save");
 				Assert.Equal(file, File.ReadAllBytes(savedAgain));
