@@ -1717,6 +1717,16 @@ namespace DVIF10_Config
 			
 		}
 
+		// In a text box Ctrl+X and Ctrl+C cut and copy; elsewhere they are Exit and Connect.
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if ((keyData == (Keys.Control | Keys.X) || keyData == (Keys.Control | Keys.C)) && this.ActiveControl is TextBox)
+			{
+				return false;
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
 		void exitToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			this.Close();			

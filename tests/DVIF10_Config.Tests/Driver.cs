@@ -118,6 +118,16 @@ namespace DVIF10_Config.Tests
 			}
 		}
 
+		// Presses keys in a control of the window as a keyboard does: the control, then the window, may take them as a command.
+		public static bool Press(MainForm form, String name, Keys keys)
+		{
+			Control control = Get<Control>(form, name);
+			Message msg = Message.Create(control.Handle, 0x100, (IntPtr)(keys & Keys.KeyCode), IntPtr.Zero);
+
+			form.ActiveControl = control;
+			return (bool)control.GetType().GetMethod("ProcessCmdKey", ANY).Invoke(control, new Object[] { msg, keys });
+		}
+
 		public static void SetField(Object form, String name, Object value)
 		{
 			form.GetType().GetField(name, ANY).SetValue(form, value);

@@ -211,6 +211,11 @@ namespace DVIF10_Config.Tests
 				SerialPort port = Get<SerialPort>(form, "ourPort");
 				Assert.True(rxThread.IsAlive && port.IsOpen);
 
+				// Ctrl+X in a message text box is left to the text box to cut: the window stays open.
+				Get<CheckBox>(form, "INP_Enabled_checkBox").Checked = true;
+				Assert.False(Press(form, "INP_OAM_textBox", Keys.Control | Keys.X));
+				Assert.True(form.Visible && port.IsOpen);
+
 				form.BeginInvoke((Action)(() => Click(form, "exitToolStripMenuItem")));
 				Application.Run(form);		// As in Program.Main: returns once the window is closed.
 

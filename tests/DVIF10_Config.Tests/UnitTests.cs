@@ -89,10 +89,16 @@ namespace DVIF10_Config.Tests
 				Assert.Equal(new Object[] { UnitPort, 38400, 8, Parity.None, StopBits.One }, new Object[] { port.PortName, port.BaudRate, port.DataBits, port.Parity, port.StopBits });
 				Assert.Equal(UnitPort, Registry.CurrentUser.OpenSubKey(@"Software\pelviVel\DVIF10\Settings").GetValue("Port Name"));
 
-				// The Connect button opens the chosen port, as Device > Connect does.
+				// The Connect button opens the chosen port, as Device > Connect does, and Ctrl+C out of a text box.
 				Call(form, "ClosePort", false);
 				Assert.False(port.IsOpen);
 				Click(form, "CONNECT_button");
+				Assert.True(port.IsOpen);
+				Call(form, "ClosePort", false);
+				Get<CheckBox>(form, "INP_Enabled_checkBox").Checked = true;
+				Assert.False(Press(form, "INP_CAM_textBox", Keys.Control | Keys.C));
+				Assert.False(port.IsOpen);
+				Press(form, "CS_PORTNAMEcomboBox", Keys.Control | Keys.C);
 				Assert.True(port.IsOpen);
 
 				Assert.True(WaitFor(() => Status(form) == "Unit Connected. Unit is not Programmed.", 4000));
