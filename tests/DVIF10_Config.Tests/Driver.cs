@@ -125,7 +125,7 @@ namespace DVIF10_Config.Tests
 			Message msg = Message.Create(control.Handle, 0x100, (IntPtr)(keys & Keys.KeyCode), IntPtr.Zero);
 
 			form.ActiveControl = control;
-			return (bool)control.GetType().GetMethod("ProcessCmdKey", ANY).Invoke(control, new Object[] { msg, keys });
+			return (bool)Call(control, "ProcessCmdKey", msg, keys);
 		}
 
 		public static void SetField(Object form, String name, Object value)
