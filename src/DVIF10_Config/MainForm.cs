@@ -326,7 +326,7 @@ namespace DVIF10_Config
 			byte byteRead = 0;
 			byte rxCnt = 0;
 			int packetErrCnt = 0;
-			RS232_RX_OPSTATE_TYPE e = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
+			RS232_RX_OPSTATE_TYPE rxOpState = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
 
 			while (rx_ThreadState != RX_THREAD_STATE.RX_STOP)
 			{
@@ -342,14 +342,14 @@ namespace DVIF10_Config
 							{
 								byteRead = (byte)ourPort.ReadByte();
 								
-								switch (e)
+								switch (rxOpState)
 								{
 									// Scanning the first 0x7E of the packet.
 								case RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0:
 									if (byteRead == RS232_FRAME_BYTE0)
 									{
 										rxCnt = 0;
-										e = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE1;
+										rxOpState = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE1;
 									}
 									break;
 
@@ -359,11 +359,11 @@ namespace DVIF10_Config
 									{
 										// Not the expected character, we must start all over.
 										packetErrCnt++;
-										e = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
+										rxOpState = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
 									}
 									else
 									{
-										e = RS232_RX_OPSTATE_TYPE.RS232_RX_NEED_PACKET;
+										rxOpState = RS232_RX_OPSTATE_TYPE.RS232_RX_NEED_PACKET;
 									}
 									break;
 
@@ -381,7 +381,7 @@ namespace DVIF10_Config
 										}
 
 										// Looks good, start all over.
-										e = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
+										rxOpState = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
 									}
 									else if (byteRead == RS232_FRAME_BYTE0)
 									{
@@ -389,19 +389,19 @@ namespace DVIF10_Config
 										if (rxCnt < 83)
 										{
 											rxBuffer[rxCnt++] = byteRead;
-											e = RS232_RX_OPSTATE_TYPE.RS232_RX_NEED_PACKET;
+											rxOpState = RS232_RX_OPSTATE_TYPE.RS232_RX_NEED_PACKET;
 										}
 										else
 										{
 											packetErrCnt++;
-											e = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
+											rxOpState = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
 										}
 									}
 									else
 									{
 										// Not a Byte Stuffed byte and not the closing key, skip this packet.
 										packetErrCnt++;
-										e = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
+										rxOpState = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
 									}
 									break;
 
@@ -409,7 +409,7 @@ namespace DVIF10_Config
 								case RS232_RX_OPSTATE_TYPE.RS232_RX_NEED_PACKET:
 									if (byteRead == RS232_FRAME_BYTE0)
 									{
-										e = RS232_RX_OPSTATE_TYPE.RS232_RX_IN_BYPASS;
+										rxOpState = RS232_RX_OPSTATE_TYPE.RS232_RX_IN_BYPASS;
 									}
 									else if (rxCnt < 83)
 									{
@@ -418,7 +418,7 @@ namespace DVIF10_Config
 									else
 									{
 										packetErrCnt++;
-										e = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
+										rxOpState = RS232_RX_OPSTATE_TYPE.RS232_RX_SCAN_FRAME_BYTE0;
 									}
 									break;
 								}
