@@ -1159,7 +1159,7 @@ namespace DVIF10_Config
 
 		bool Send_Params_2()
 		{
-			int i, j;
+			int i;
 			bool retVal = true;
 			CS_IC_DataPacket xmit_Data = new CS_IC_DataPacket(RS232_PGM_PARAMS_2);
 
@@ -1177,8 +1177,7 @@ namespace DVIF10_Config
 			else
 				i = 1200;
 
-			j = i;
-			xmit_Data.msg_data[k++] = (byte)(j >> 8);
+			xmit_Data.msg_data[k++] = (byte)(i >> 8);
 			xmit_Data.msg_data[k++] = (byte)(i & 0xFF);
 			xmit_Data.msg_data[k++] = 0;				// T_PARITY
 			xmit_Data.msg_data[k++] = 1;				// T_STOP_BITS.
@@ -1194,8 +1193,7 @@ namespace DVIF10_Config
 			else if(deviceCfg[cur_Device].rs485_baud	== 4)
 				i = 57600;
 
-			j = i;
-			xmit_Data.msg_data[k++] = (byte)(j >> 8);
+			xmit_Data.msg_data[k++] = (byte)(i >> 8);
 			xmit_Data.msg_data[k++] = (byte)(i & 0xFF);
 			xmit_Data.msg_data[k++] = 1;				// 485_PARITY
 			xmit_Data.msg_data[k++] = 1;				// 485_STOP_BITS.
