@@ -1333,7 +1333,7 @@ namespace DVIF10_Config
 				// Enabled
 				for (i = 0; i < 10; i++)
 				{
-					deviceCfg[cur_Device].inputCfg[i].enabled = ourRxPacket.msg_data[j++];;
+					deviceCfg[cur_Device].inputCfg[i].enabled = ourRxPacket.msg_data[j++];
 				}
 				
 				// Transmitter Baud Rates
