@@ -1439,22 +1439,22 @@ namespace DVIF10_Config
 						{
 							if (rxStr[j] == 'A')
 							{
-								deviceCfg[cur_Device].inputCfg[i].dataType = (byte)0;
+								deviceCfg[cur_Device].inputCfg[i].dataType = (byte)TRANSMITTER_DATA_TYPE.ALPHA_NUMERIC;
 							}
 							else
 							{
-								deviceCfg[cur_Device].inputCfg[i].dataType = (byte)1;
+								deviceCfg[cur_Device].inputCfg[i].dataType = (byte)TRANSMITTER_DATA_TYPE.NUMERIC;
 							}
 						}
 						else if (j == 1)
 						{
 							if (rxStr[j] == 'N')
 							{
-								deviceCfg[cur_Device].inputCfg[i].baudRate = (byte)1;
+								deviceCfg[cur_Device].inputCfg[i].baudRate = (byte)TRANSMITTER_BAUD.BAUD_512;
 							}
 							else
 							{
-								deviceCfg[cur_Device].inputCfg[i].baudRate = (byte)0;
+								deviceCfg[cur_Device].inputCfg[i].baudRate = (byte)TRANSMITTER_BAUD.BAUD_1200;
 							}
 						}
 						else
