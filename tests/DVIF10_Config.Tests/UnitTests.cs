@@ -77,7 +77,7 @@ namespace DVIF10_Config.Tests
 		}
 
 		[Fact]
-		public void Job2_Connect_OpensTheChosenPortPollsTheUnitAndSeesItGo()
+		public void Connect_OpensTheChosenPortPollsTheUnitAndSeesItGo()
 		{
 			Run(() =>
 			{
@@ -123,7 +123,7 @@ namespace DVIF10_Config.Tests
 		}
 
 		[Fact]
-		public void Job5_Send_ProgramsTheUnit_BaudRate1200AsFAnd512AsN()
+		public void Send_ProgramsTheUnit_BaudRate1200AsFAnd512AsN()
 		{
 			Run(() =>
 			{
@@ -141,7 +141,7 @@ namespace DVIF10_Config.Tests
 		}
 
 		[Fact]
-		public void Job5_SendToAUnitThatDoesNotAnswer_FailsAndStops()
+		public void SendToAUnitThatDoesNotAnswer_FailsAndStops()
 		{
 			Run(() =>
 			{
@@ -164,7 +164,7 @@ namespace DVIF10_Config.Tests
 		}
 
 		[Fact]
-		public void Job6_Receive_ReadsBackWhatWasSent_InScopeAndInComp2()
+		public void Receive_ReadsBackWhatWasSent_InScopeAndInComp2()
 		{
 			Run(() =>
 			{
