@@ -1539,7 +1539,7 @@ namespace DVIF10_Config
 			{
 				if (deviceCfg[cur_Device].protocol == 0)
 				{
-					retValue = String.Format("{0:000####}", deviceCfg[cur_Device].inputCfg[i].pageId);
+					retValue = deviceCfg[cur_Device].inputCfg[i].pageId.PadLeft(7, '0');
 				}
 				else
 				{

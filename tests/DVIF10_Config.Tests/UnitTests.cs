@@ -129,7 +129,8 @@ namespace DVIF10_Config.Tests
 			{
 				MainForm form = Connect();
 
-				SetInput(form, "input1ToolStripMenuItem", "0000123", "Reset 1", "Active 1", 0, 0, 0, 0, 0, 0);
+				// Input 1's ID is sent as typed, before leaving its box pads it: Scope still sends seven digits.
+				SetInput(form, "input1ToolStripMenuItem", "123", "Reset 1", "Active 1", 0, 0, 0, 0, 0, 0);
 				SetInput(form, "input2ToolStripMenuItem", "0000456", "Reset 2", "Active 2", 0, 2, 1, 0, 0, 1);
 				Send(form);
 				Assert.Equal("AF0000123", Call(form, "BuildMsgHeader", 0));
